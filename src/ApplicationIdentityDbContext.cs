@@ -25,6 +25,9 @@ namespace Database.Data
             .HasMany(u => u.Roles)
             .WithMany(r => r.Users).UsingEntity<IdentityUserRole<string>>();
 
+            // AspNetUsers shares the AspNetUsers table with ApplicationUser, linked by its key.
+            builder.Entity<AspNetUsers>().HasOne<ApplicationUser>().WithOne().HasForeignKey<AspNetUsers>(u => u.Id);
+
             // DigiUser rows are limited to the current tenant only when an sdid is present; there
             // is no shared-tenant exception here.
             if (TenantGetter != null && TenantGetter.sdid != null)

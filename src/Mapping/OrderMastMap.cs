@@ -1,4 +1,3 @@
-using Database.Core.Domain.Common;
 using Database.Core.Domain;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using Database.Core.Attributes;
 using Database.Core.Domain;
 using System;
 using System.Linq.Expressions;

@@ -1,0 +1,8 @@
+#nullable disable
+namespace Database.Core.Domain
+{
+    public class LocSec
+    {
+        public string LocSecId { get; set; }
+    }
+}

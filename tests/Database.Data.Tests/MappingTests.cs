@@ -1,0 +1,71 @@
+using System.Text.RegularExpressions;
+using Database.Core.Main;
+using Database.Data.CloudConnection;
+using Database.Data.DbTenant;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Caching.Memory;
+using Xunit;
+
+namespace Database.Data.Tests
+{
+    /// <summary>Job 12: what the maps decide, read from each context's create script (no server needed).</summary>
+    public class MappingTests
+    {
+        static string Table(string script, string name) =>
+            Regex.Match(script, @"CREATE TABLE \[" + name + @"\] \((.*?)\n\);", RegexOptions.Singleline).Groups[1].Value;
+
+        static TenantService Tenant()
+        {
+            var tenant = new TenantService();
+            tenant.SetTenant("S1", "O1", "t1", "", "", "", "", "");
+            return tenant;
+        }
+
+        static ApplicationIdentityDbContext Identity(TenantService tenant) =>
+            new(new DbContextOptionsBuilder<ApplicationIdentityDbContext>().UseSqlServer("Server=127.0.0.1,1;Database=x").Options, tenant);
+
+        [Fact]
+        public void TenantModelScriptFollowsTheMaps()
+        {
+            var tenant = Tenant();
+            var cache = new ConnectionCache(new MemoryCache(new MemoryCacheOptions()), Identity(tenant));
+            cache.SetConnection(new SDConn { tenantid = "t1", iscloud = 1, server = "127.0.0.1,1", dbname = "d", userid = "u", password = "p" });
+            var script = new AcsampleDbContext(tenant, cache).Database.GenerateCreateScript();
+
+            var acMast = Table(script, "AcMast");
+            Assert.Contains("[AcMastId] varchar(40) NOT NULL", acMast);
+            Assert.Contains("[AcOpenDt] datetime NULL", acMast);
+            Assert.Contains("[AddToParty] smallint NULL", acMast);
+            Assert.Contains("[PrintOrder] numeric(18,3) NOT NULL", acMast);
+            Assert.Contains("[CDT] smalldatetime NOT NULL DEFAULT ((getutcdate()))", acMast);
+            Assert.Contains("[RowVer] rowversion NULL", acMast);
+            Assert.Contains("CONSTRAINT [PK_AcMast] PRIMARY KEY ([AcMastId])", acMast);
+            Assert.Contains("[ActionCode] varchar(10) NOT NULL", Table(script, "MemShipAcNoSetting"));
+            Assert.DoesNotContain("PRIMARY KEY", Table(script, "AcView"));
+            Assert.Contains("CREATE UNIQUE INDEX [IX_BillPayMode_BillMastId] ON [BillPayMode] ([BillMastId]) WHERE [BillMastId] IS NOT NULL", script);
+            Assert.Contains("CREATE INDEX [IX_voucher_BillMastId] ON [voucher] ([BillMastId])", script);
+            Assert.Contains("FOREIGN KEY ([PartyMastId]) REFERENCES [partyMast] ([PartyMastId]) ON DELETE CASCADE", Table(script, "PartyExtra"));
+        }
+
+        [Fact]
+        public void IdentityModelSharesAspNetUsersAndJoinsRoles()
+        {
+            var script = Identity(Tenant()).Database.GenerateCreateScript();
+
+            Assert.Single(Regex.Matches(script, @"CREATE TABLE \[AspNetUsers\]"));
+            Assert.Contains("PRIMARY KEY ([UserId], [RoleId])", Table(script, "AspNetUserRoles"));
+            Assert.Contains("[DigiAppId] nvarchar(max) NULL", Table(script, "Digiusers"));
+            Assert.Contains("[iscloud] int NOT NULL", Table(script, "SDConn"));
+        }
+
+        [Fact]
+        public void UserAdminModelHoldsDigiUsersAndTheMappedTables()
+        {
+            var options = new DbContextOptionsBuilder<SelsatraTestDbContext>().UseSqlServer("Server=127.0.0.1,1;Database=x").Options;
+            var script = new SelsatraTestDbContext(options, Tenant()).Database.GenerateCreateScript();
+
+            Assert.Contains("CONSTRAINT [PK_Digiusers] PRIMARY KEY ([DigiUserId])", Table(script, "Digiusers"));
+            Assert.Contains("[AcMastId] varchar(40) NOT NULL", Table(script, "AcMast"));
+        }
+    }
+}
