@@ -7,12 +7,12 @@ using System.Linq.Expressions;
 namespace Database.Data
 {
     /// <summary>
-    /// Generic access over a single context. Only the AcsampleDbContext constructor sets Context,
-    /// which every method uses.
+    /// Generic access over a single context. Both constructors set Context, which every method
+    /// uses.
     /// </summary>
     public class Repository<TEntity> : IRepository<TEntity> where TEntity : class
     {
-        protected readonly AcsampleDbContext Context;
+        protected readonly DbContext Context;
         protected readonly SelsatraTestDbContext selsatraContext;
         public Repository(AcsampleDbContext context)
         {
@@ -21,6 +21,7 @@ namespace Database.Data
         public Repository(SelsatraTestDbContext context)
         {
             selsatraContext = context;
+            Context = context;
         }
         /// <summary>
         /// Find works only for entities with a single string key and checks tracked entities before

@@ -26,6 +26,14 @@ namespace Database.Data
         }
 
         /// <summary>
+        /// Marks every table as having a trigger, so saves run without an OUTPUT clause.
+        /// </summary>
+        protected override void ConfigureConventions(ModelConfigurationBuilder configurationBuilder)
+        {
+            configurationBuilder.Conventions.Add(_ => new BlankTriggerAddingConvention());
+        }
+
+        /// <summary>
         /// Create new tenant connection entity framework context
         /// </summary>
         /// <param name="optionsBuilder"></param>

@@ -84,9 +84,12 @@ namespace Database.Data.CloudConnection
         public string GetConnectionString(string tenantId)
         {
             var key = "T_" + tenantId;
-            // The lookup result is discarded and the method always returns null.
-            _memoryCache.TryGetValue(key, out SDConn stAdConn);
-            return null;
+            // Built from the cached row as TenantDbContextBase builds it; null when no row is cached.
+            if (!_memoryCache.TryGetValue(key, out SDConn stAdConn))
+            {
+                return null;
+            }
+            return $"Server={stAdConn.server};Database={stAdConn.dbname};User Id={stAdConn.userid};Password={stAdConn.password};{stAdConn.othersettings}";
         }
     }
 
