@@ -85,11 +85,11 @@ namespace Database.Data.CloudConnection
         {
             var key = "T_" + tenantId;
             // Built from the cached row as TenantDbContextBase builds it; null when no row is cached.
-            if (!_memoryCache.TryGetValue(key, out SDConn stAdConn))
+            if (!_memoryCache.TryGetValue(key, out SDConn? stAdConn))
             {
                 return null;
             }
-            return $"Server={stAdConn.server};Database={stAdConn.dbname};User Id={stAdConn.userid};Password={stAdConn.password};{stAdConn.othersettings}";
+            return $"Server={stAdConn!.server};Database={stAdConn.dbname};User Id={stAdConn.userid};Password={stAdConn.password};{stAdConn.othersettings}";
         }
     }
 
