@@ -253,7 +253,7 @@ namespace SqlServerStandIn
             {
                 var name = raw.sqlite3_column_name(statement, i).utf8_to_string();
                 var declared = raw.sqlite3_column_decltype(statement, i).utf8_to_string()?.ToLowerInvariant().Trim('[', ']');
-                var size = Regex.Matches(declared ?? "", @"\d+").Select(m => byte.Parse(m.Value)).ToList();
+                var size = Regex.Matches(declared ?? "", @"\d+").Select(m => (byte)int.Parse(m.Value)).ToList();
                 var values = rows.Select(r => r[i]).Where(v => v != null).ToList();
                 columns.Add(declared switch
                 {

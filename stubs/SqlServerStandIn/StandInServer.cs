@@ -251,9 +251,9 @@ namespace SqlServerStandIn
                 }
                 if (results.Count == 0) w.Done(0, 0, 0);
             }
-            catch (SqlEngineException e)
+            catch (Exception e)
             {
-                w.Error(e.Number, 16, e.Message).Done(0x0002, 0, 0);
+                w = new Writer().Error((e as SqlEngineException)?.Number ?? 50000, 16, e.Message).Done(0x0002, 0, 0);
             }
             return w;
         }

@@ -1,16 +1,20 @@
 using System.Text.RegularExpressions;
+using Database.Core.Domain;
 using Database.Core.Main;
 using Database.Data.CloudConnection;
 using Database.Data.DbTenant;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Caching.Memory;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Job 12: what the maps decide, read from each context's create script (no server needed).</summary>
+    /// <summary>Job 12: what the maps decide, read from each context's create script, and the links read back.</summary>
     public class MappingTests
     {
+        private static readonly Backend Backend = new(nameof(MappingTests));
+
         static string Table(string script, string name) =>
             Regex.Match(script, @"CREATE TABLE \[" + name + @"\] \((.*?)\n\);", RegexOptions.Singleline).Groups[1].Value;
 
@@ -67,5 +71,29 @@ namespace Database.Data.Tests
             Assert.Contains("CONSTRAINT [PK_Digiusers] PRIMARY KEY ([DigiUserId])", Table(script, "Digiusers"));
             Assert.Contains("[AcMastId] varchar(40) NOT NULL", Table(script, "AcMast"));
         }
+
+        [Fact]
+        public void BillMastLinksReadBackThroughNavigations()
+        {
+            using (var scope = Backend.Scope())
+            {
+                var bill = Backend.Bill("L1", "S1", 0);
+                bill.voucher = new List<voucher> { Voucher("V1"), Voucher("V2") };
+                bill.BillPayMode = Backend.Filled(new BillPayMode { BillPayModeID = "M1", EDt = new DateTime(2026, 1, 1) });
+                var db = scope.ServiceProvider.GetRequiredService<AcsampleDbContext>();
+                db.BillMast.Add(bill);
+                db.SaveChanges();
+            }
+            using (var scope = Backend.Scope())
+            {
+                var bill = scope.ServiceProvider.GetRequiredService<AcsampleDbContext>().BillMast
+                    .Include(b => b.voucher).Include(b => b.BillPayMode).Single(b => b.BillMastId == "L1");
+                Assert.Equal(new[] { "V1", "V2" }, bill.voucher.Select(v => v.VoucherId).OrderBy(i => i));
+                Assert.Equal("L1", bill.BillPayMode.BillMastId);
+                Assert.Same(bill, bill.BillPayMode.BillMast);
+            }
+        }
+
+        private static voucher Voucher(string id) => Backend.Filled(new voucher { VoucherId = id, Dt = new DateTime(2026, 1, 1), EDt = new DateTime(2026, 1, 1) });
     }
 }
