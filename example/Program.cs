@@ -41,7 +41,7 @@ using (var scope = host.Services.CreateScope())
     CreateTables(db);
 
     var accounts = scope.ServiceProvider.GetRequiredService<IRepository<AcMast>>();
-    var run = DateTime.UtcNow.ToString("HHmmssfff");
+    var run = DateTime.UtcNow.ToString("yyMMddHHmmssfff");
     accounts.AddRange(new[]
     {
         Account($"{run}-1", sdid, 0, "Cash"),

@@ -46,9 +46,14 @@ namespace Database.Data.Tests
 
         private static StandInServer StartServer()
         {
-            var server = new StandInServer(0, User, Password, Path.Combine(Path.GetTempPath(), "standin-tests-" + Guid.NewGuid().ToString("N")));
+            var data = Path.Combine(Path.GetTempPath(), "standin-tests-" + Guid.NewGuid().ToString("N"));
+            var server = new StandInServer(0, User, Password, data);
             server.Start();
-            AppDomain.CurrentDomain.ProcessExit += (_, _) => server.Dispose();
+            AppDomain.CurrentDomain.ProcessExit += (_, _) =>
+            {
+                server.Dispose();
+                Directory.Delete(data, true);
+            };
             return server;
         }
 
