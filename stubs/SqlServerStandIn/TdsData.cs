@@ -29,9 +29,7 @@ namespace SqlServerStandIn
             {
                 case 0x26: // INTN
                 case 0x68: // BITN
-                case 0x6D: // FLTN
                 case 0x6F: // DATETIMN
-                case 0x24: // GUID
                     {
                         U8();
                         var length = U8();
@@ -41,11 +39,9 @@ namespace SqlServerStandIn
                         {
                             0x26 => length switch { 1 => b[0], 2 => BitConverter.ToInt16(b), 4 => BitConverter.ToInt32(b), _ => BitConverter.ToInt64(b) },
                             0x68 => (long)b[0],
-                            0x6D => length == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b),
-                            0x6F => length == 4
+                            _ => length == 4
                                 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2))
                                 : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) / 0.3)),
-                            _ => new Guid(b).ToString(),
                         };
                     }
                 case 0x6A: // DECIMALN
@@ -61,7 +57,6 @@ namespace SqlServerStandIn
                         var value = (decimal)magnitude / (decimal)BigInteger.Pow(10, scale);
                         return positive ? value : -value;
                     }
-                case 0x2A: // DATETIME2N
                 case 0x2B: // DATETIMEOFFSETN
                     {
                         var scale = U8();
@@ -74,7 +69,6 @@ namespace SqlServerStandIn
                         var dateBytes = new byte[4];
                         Bytes(3).CopyTo(dateBytes, 0);
                         var utc = new DateTime(1, 1, 1).AddDays(BitConverter.ToInt32(dateBytes)).AddTicks(ticks);
-                        if (type == 0x2A) return utc;
                         var offset = TimeSpan.FromMinutes((short)U16());
                         return new DateTimeOffset(utc.Add(offset).Ticks, offset);
                     }
