@@ -28,12 +28,12 @@ namespace Database.Data
             // AspNetUsers shares the AspNetUsers table with ApplicationUser, linked by its key.
             builder.Entity<AspNetUsers>().HasOne<ApplicationUser>().WithOne().HasForeignKey<AspNetUsers>(u => u.Id);
 
-            // DigiUser rows are limited to the current tenant only when an sdid is present; there
-            // is no shared-tenant exception here.
-            if (TenantGetter != null && TenantGetter.sdid != null)
+            // DigiUser rows are limited to the current tenant only when an sdid is present, read per
+            // context instance as the model is built once; there is no shared-tenant exception here.
+            if (TenantGetter != null)
             {
                 builder.Entity<DigiUser>()
-                                       .HasQueryFilter(h => h.SDID == TenantGetter.sdid);
+                                       .HasQueryFilter(h => TenantGetter.sdid == null || h.SDID == TenantGetter.sdid);
             }
         }
 

@@ -27,13 +27,17 @@ namespace Database.Data.Tests
             IdentityConnection = $"Server={ServerAddress};Database={name}Identity;User Id={User};Password={Password};Encrypt=False";
             TenantDatabase = name + "Tenant";
             Services = new ServiceCollection().AddLogging().AddDataLayer(IdentityConnection).BuildServiceProvider();
-            using (var scope = Scope())
+            // The identity database is built from a scope with no tenant set, as the example and a host's loader do.
+            using (var scope = Services.CreateScope())
             {
                 var identity = scope.ServiceProvider.GetRequiredService<ApplicationIdentityDbContext>();
                 identity.GetService<IRelationalDatabaseCreator>().CreateTables();
                 identity.SDConn.AddRange(Row("T1", "PMA", Password), Row("T2", "OTHER", Password), Row("T3", "PMA", "wrong"));
                 identity.SaveChanges();
-                Loader.StartAsync(CancellationToken.None).GetAwaiter().GetResult();
+            }
+            Loader.StartAsync(CancellationToken.None).GetAwaiter().GetResult();
+            using (var scope = Scope())
+            {
                 scope.ServiceProvider.GetRequiredService<AcsampleDbContext>().GetService<IRelationalDatabaseCreator>().CreateTables();
             }
         }
