@@ -52,7 +52,15 @@ namespace Database.Data
 
                     if (!cancellationToken.IsCancellationRequested)
                     {
-                        await BuildConnections();    // execute job
+                        // A failed reload must not escape this async void handler, which would end
+                        // the process; the cached rows stay and the next run is still scheduled.
+                        try
+                        {
+                            await BuildConnections();    // execute job
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
 
                     // Cancellation is checked again after the rebuild because the load is awaited
