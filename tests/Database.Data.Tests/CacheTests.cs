@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Job 2: the connection cache.</summary>
+    /// <summary>The connection cache.</summary>
     public class ConnectionCacheTests
     {
         private static readonly Backend Backend = new(nameof(ConnectionCacheTests));
@@ -46,7 +46,7 @@ namespace Database.Data.Tests
         }
     }
 
-    /// <summary>Job 3: the tenant-connection loader.</summary>
+    /// <summary>The tenant-connection loader.</summary>
     public class TenantConnectionTests
     {
         private static readonly Backend Backend = new(nameof(TenantConnectionTests));

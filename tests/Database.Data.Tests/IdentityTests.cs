@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Job 9: the identity store.</summary>
+    /// <summary>The identity store.</summary>
     public class IdentityTests
     {
         private static readonly Backend Backend = new(nameof(IdentityTests));

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Job 12: what the maps decide, read from each context's create script, and the links read back.</summary>
+    /// <summary>What the maps decide, read from each context's create script, and the links read back.</summary>
     public class MappingTests
     {
         private static readonly Backend Backend = new(nameof(MappingTests));

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Jobs 6, 10 and 11: the repository on either context, and predicates built for it.</summary>
+    /// <summary>The repository on either context, and predicates built for it.</summary>
     public class RepositoryTests
     {
         private static readonly Backend Backend = new(nameof(RepositoryTests));

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Database.Data.Tests
 {
-    /// <summary>Jobs 4, 5, 7 and 8: the tenant database, its row filters, password refresh and trigger-safe saves.</summary>
+    /// <summary>The tenant database, its row filters, password refresh and trigger-safe saves.</summary>
     public class TenantTests
     {
         private static readonly Backend Backend = new(nameof(TenantTests));
