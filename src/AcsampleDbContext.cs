@@ -27,7 +27,7 @@ namespace Database.Data
             get { return "A"; } 
         }
 
-        public AcsampleDbContext(ITenantGetter TenantGetter, IConnectionCache memoryCache):base(TenantGetter, memoryCache)
+        public AcsampleDbContext(ITenantGetter TenantGetter, IConnectionCache connectionCache):base(TenantGetter, connectionCache)
         {
             this.TenantGetter = TenantGetter;
         }

@@ -5,12 +5,12 @@ namespace Database.Data
 {
     public class TenantDbContextBase : DbContext
     {
-        private readonly CloudConnection.IConnectionCache _memoryCache;
+        private readonly CloudConnection.IConnectionCache _connectionCache;
         private readonly DbTenant.ITenantGetter _tenantGetter;
 
-        public TenantDbContextBase(DbTenant.ITenantGetter tenantGetter, CloudConnection.IConnectionCache memoryCache)
+        public TenantDbContextBase(DbTenant.ITenantGetter tenantGetter, CloudConnection.IConnectionCache connectionCache)
         {
-            _memoryCache = memoryCache;
+            _connectionCache = connectionCache;
             _tenantGetter = tenantGetter;
         }
 
@@ -43,7 +43,7 @@ namespace Database.Data
 
             // The key must match the "T_" + tenantid form written by TenantConnection; a tenant
             // whose record was not loaded cannot get a context.
-            if (_memoryCache.TryGetValue("T_" + _tenantGetter.tenantid, out SDConn tConn))
+            if (_connectionCache.TryGetValue("T_" + _tenantGetter.tenantid, out SDConn tConn))
             {
                 if (tConn.iscloud == 1)
                 {
@@ -53,13 +53,13 @@ namespace Database.Data
 
                     // Retries use the SQL Server provider defaults for transient failures.
                     optionsBuilder.UseSqlServer(connStr, c => { c.EnableRetryOnFailure(); })
-                        .AddInterceptors(new ConnectionInterceptor(_memoryCache, _tenantGetter));
+                        .AddInterceptors(new ConnectionInterceptor(_connectionCache, _tenantGetter));
                 }
                 else
                 {
                     var connStr = $"Server={tConn.server};Database={tConn.dbname};User Id={tConn.userid};Password={tConn.password};{tConn.othersettings}";
                     optionsBuilder.UseSqlServer(connStr, c => { c.EnableRetryOnFailure(); })
-                        .AddInterceptors(new ConnectionInterceptor(_memoryCache, _tenantGetter));
+                        .AddInterceptors(new ConnectionInterceptor(_connectionCache, _tenantGetter));
                 }
             }
             else

@@ -66,8 +66,8 @@ namespace Database.Data.CloudConnection
         {
            // Loads only rows whose digiappid is "PMA". Entries from an earlier load that no longer
            // match are not cleared.
-           var StoreAdminCache = _appDbContext.SDConn.Where(w=>w.digiappid == "PMA").Select(item => item).ToList();
-            foreach (var item in StoreAdminCache)
+           var connectionList = _appDbContext.SDConn.Where(w=>w.digiappid == "PMA").Select(item => item).ToList();
+            foreach (var item in connectionList)
             {
                 if(item.iscloud ==1)
                 {
